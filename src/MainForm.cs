@@ -207,6 +207,10 @@ namespace AnnotationWizard
         private void BuildControl_CleanClicked(object sender, EventArgs e)
         {
             MessageBox.Show("Delete *.obj files");
+            foreach (string objectFile in Directory.GetFiles(Settings.Instance.WorkFolder, "*.obj"))
+            {
+                File.Delete(objectFile);
+            }
         }
 
         /// <summary>

@@ -89,5 +89,22 @@ namespace AnnotationWizard.Tests
             Click(build, "Link");
             Assert.True(File.Exists(annotator));
         }
+
+        [Fact]
+        public void CleanDeletesTheObjectsAndKeepsSourcesAndHeaders()
+        {
+            BuildControl build = ShowBuildPage();
+            Click(build, "Compile");
+            Timer closeMessage = new Timer { Interval = 200 };
+            closeMessage.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(open => open != form).ToList().ForEach(open => open.Close());
+            closeMessage.Start();
+
+            Click(build, "Clean");
+            closeMessage.Dispose();
+
+            Assert.Empty(Directory.GetFiles(workFolder, "*.obj"));
+            Assert.Equal(8, Directory.GetFiles(workFolder, "*.cpp").Length);
+            Assert.Equal(7, Directory.GetFiles(workFolder, "*.h").Length);
+        }
     }
 }
