@@ -25,11 +25,11 @@ namespace AnnotationWizard
             // 
             // settingsTable
             // 
-            this.settingsTable.AutoScroll = true;
+            this.settingsTable.AutoSize = true;
             this.settingsTable.ColumnCount = 2;
             this.settingsTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
             this.settingsTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.settingsTable.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.settingsTable.Dock = System.Windows.Forms.DockStyle.Top;
             this.settingsTable.Name = "settingsTable";
             // 
             // titleLabel
