@@ -285,6 +285,9 @@ namespace AnnotationWizard
             // finishes. Only standard output reaches the output box.
             string compileOutput = compileProcess.StandardOutput.ReadToEnd();
             compileProcess.WaitForExit();
+            compileProcess.StandardOutput.Close();
+            compileProcess.StandardError.Close();
+            compileProcess.Dispose();
             buildControl.OutputBox = compileOutput;
         }
 
@@ -361,6 +364,9 @@ namespace AnnotationWizard
             linkProcess.StandardInput.Close();
             string linkOutput = linkProcess.StandardOutput.ReadToEnd();
             linkProcess.WaitForExit();
+            linkProcess.StandardOutput.Close();
+            linkProcess.StandardError.Close();
+            linkProcess.Dispose();
             buildControl.OutputBox = linkOutput;
         }
 
